@@ -20,9 +20,7 @@ namespace EmbedAssets
             {
                 foreach (var ext in extentions)
                 {
-                    // Extension comparison is case-sensitive, so "icon.PNG" matches no entry and
-                    // is skipped.
-                    if (fi.Extension == ext)
+                    if (string.Equals(fi.Extension, ext, System.StringComparison.OrdinalIgnoreCase))
                     {
                         // Strips the matched extension to form the constant name, e.g. "boom.wav"
                         // gives "boom".
