@@ -9,7 +9,7 @@ namespace EmbedAssets
         {
             // The output lands in the current folder, not inside dir, and an existing file of that
             // name is overwritten.
-            StreamWriter sw = new StreamWriter(dir.Name+".as");
+            using StreamWriter sw = new StreamWriter(dir.Name+".as");
 
             sw.WriteLine("// AUTOMATICALLY GENRATED CODE");
             sw.WriteLine("package assets");
